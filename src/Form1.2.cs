@@ -11,8 +11,6 @@ using System.Windows.Forms;
 using ClosedXML.Excel;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.Drawing;
-using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraReports.UI;
 using static System.Collections.Specialized.BitVector32;
 

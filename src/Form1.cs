@@ -13,8 +13,6 @@ namespace WeeklyPlan
 {
     public partial class Form1 : FluentDesignForm
     {
-        // مسار الحفظ المحدد مسبقاً
-        private string saveFolderPath;
         private System.ComponentModel.IContainer components;
         private DevExpress.XtraBars.FluentDesignSystem.FluentDesignFormContainer fluentDesignFormContainer1;
         private DevExpress.XtraBars.Navigation.AccordionControl accordionControl1;

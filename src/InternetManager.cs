@@ -1,5 +1,6 @@
 using System;
 using System.Threading.Tasks;
+using System.Configuration;
 using System.Net.Http;
 
 namespace WeeklyPlan
@@ -14,7 +15,7 @@ namespace WeeklyPlan
                 using (var client = new HttpClient())
                 {
                     client.Timeout = TimeSpan.FromSeconds(6); // تعيين مهلة الانتظار
-                    var response = await client.GetAsync("https://www.google.com"); // استخدام الموقع الذي تفضله
+                    var response = await client.GetAsync(ConfigurationManager.AppSettings["ConnectionCheckUrl"]); // استخدام الموقع الذي تفضله
                     return response.IsSuccessStatusCode; // إذا كانت الاستجابة ناجحة
                 }
             }

@@ -3,6 +3,7 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Net.Http;
 using System.Threading.Tasks;
 
@@ -21,7 +22,7 @@ namespace WeeklyPlan
 
                     try
                     {
-                        var response = await client.PostAsync("https://cyrivex.org/check.php", formContent);
+                        var response = await client.PostAsync(ConfigurationManager.AppSettings["CheckUrl"], formContent);
                         response.EnsureSuccessStatusCode();
 
                         var responseString = await response.Content.ReadAsStringAsync();
@@ -66,7 +67,7 @@ namespace WeeklyPlan
 
                     try
                     {
-                        var response = await client.PostAsync("https://cyrivex.org/ActivationPage.php", formContent);
+                        var response = await client.PostAsync(ConfigurationManager.AppSettings["ActivationUrl"], formContent);
                         response.EnsureSuccessStatusCode();
 
                         var responseString = await response.Content.ReadAsStringAsync();

@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Windows.Forms;
 using System.Net;
 using System.Threading.Tasks;
@@ -79,7 +80,7 @@ namespace WeeklyPlan
             try
             {
                 // جلب النسخة الجديدة من ملف النسخة
-                string latestVersion = await webClient.DownloadStringTaskAsync("https://raw.githubusercontent.com/jalvatia/Releases/main/Version");
+                string latestVersion = await webClient.DownloadStringTaskAsync(ConfigurationManager.AppSettings["VersionUrl"]);
 
                 // مقارنة النسخة الحالية مع النسخة الجديدة
                 Version currentVersion = new Version(CurrentVersion);
@@ -95,7 +96,7 @@ namespace WeeklyPlan
                         labelStatus.Text = "تم العثور على تحديث...";
 
                         // تنزيل التحديث مباشرة باستخدام رابط GitHub
-                        await webClient.DownloadFileTaskAsync(new Uri("https://github.com/jalvatia/Releases/releases/latest/download/WeeklyPlan.zip"), "WeeklyPlan.zip");
+                        await webClient.DownloadFileTaskAsync(new Uri(ConfigurationManager.AppSettings["UpdateZipUrl"]), "WeeklyPlan.zip");
                     }
                 }
             }
