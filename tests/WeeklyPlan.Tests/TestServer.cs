@@ -23,6 +23,7 @@ namespace WeeklyPlan.Tests
             new Thread(Serve) { IsBackground = true }.Start();
         }
 
+        /// <summary>The version announced; null answers 404.</summary>
         public string Version { get; set; } = "1.1.1";
 
         public int ConnectionStatus { get; set; } = 200;
@@ -56,7 +57,7 @@ namespace WeeklyPlan.Tests
                 byte[] reply;
                 switch (path)
                 {
-                    case "/Version": reply = Encoding.UTF8.GetBytes(Version); break;
+                    case "/Version": reply = Encoding.UTF8.GetBytes(Version ?? ""); context.Response.StatusCode = Version == null ? 404 : 200; break;
                     case "/WeeklyPlan.zip": reply = Zip(); break;
                     case "/check": reply = Encoding.UTF8.GetBytes(CheckReply); context.Response.StatusCode = SubscriptionStatus; break;
                     case "/activate": reply = Encoding.UTF8.GetBytes(ActivateReply); context.Response.StatusCode = SubscriptionStatus; break;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -15,7 +16,7 @@ using Xunit;
 namespace WeeklyPlan.Tests
 {
     /// <summary>
-    /// Runs a test on a UI thread of its own while a timer answers each modal dialog as a user
+    /// Runs a test on the tests' UI thread while a timer answers each modal dialog as a user
     /// would: it reads the message, then presses the answer's button ("Yes", "No", "OK"), or types
     /// the answer into the dialog's box and confirms; a null answer cancels.
     /// </summary>
@@ -27,12 +28,35 @@ namespace WeeklyPlan.Tests
 
         public List<string> Messages { get; } = new List<string>();
 
+        /// <summary>
+        /// One UI thread for the whole run: Mono's Windows Forms marshals awaited continuations to
+        /// the first thread that made a control.
+        /// </summary>
+        private static readonly BlockingCollection<Action> Work = StartUiThread();
+
+        private static BlockingCollection<Action> StartUiThread()
+        {
+            var work = new BlockingCollection<Action>();
+            var thread = new Thread(() =>
+            {
+                foreach (var action in work.GetConsumingEnumerable())
+                {
+                    action();
+                }
+            })
+            { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            return work;
+        }
+
         public static Ui Run(Action<Ui> body, params string[] answers)
         {
             var ui = new Ui();
             ui.Answer(answers);
             Exception error = null;
-            var thread = new Thread(() =>
+            var done = new ManualResetEventSlim();
+            Work.Add(() =>
             {
                 var timer = new System.Windows.Forms.Timer { Interval = 100 };
                 timer.Tick += (sender, e) => ui.AnswerOpenDialog();
@@ -49,11 +73,10 @@ namespace WeeklyPlan.Tests
                 {
                     timer.Dispose();
                     Application.OpenForms.Cast<Form>().ToList().ForEach(form => form.Dispose());
+                    done.Set();
                 }
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            Assert.True(thread.Join(TimeSpan.FromSeconds(90)), "the UI thread hung");
+            Assert.True(done.Wait(TimeSpan.FromSeconds(60)), "the UI thread hung");
             if (error != null)
             {
                 ExceptionDispatchInfo.Capture(error is TargetInvocationException ? error.InnerException : error).Throw();
