@@ -76,6 +76,15 @@ namespace DevExpress.XtraGrid
         }
 
         public void RefreshDataSource() => grid.Refresh();
+
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            foreach (var button in buttons)
+            {
+                button.Key.Text = button.Key.HeaderText = button.Value.NullText;
+            }
+        }
     }
 }
 
