@@ -82,7 +82,7 @@ namespace DevExpress.XtraGrid
             base.OnCreateControl();
             foreach (var button in buttons)
             {
-                button.Key.Text = button.Key.HeaderText = button.Value.NullText;
+                ((DataGridViewButtonColumn)button.Key).Text = button.Key.HeaderText = button.Value.NullText;
             }
         }
     }
