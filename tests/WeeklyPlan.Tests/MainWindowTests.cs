@@ -110,7 +110,7 @@ namespace WeeklyPlan.Tests
             Assert.Equal(new[] { "تم نسخ الرابط", "مربع النص فارغ.", "تم الحفظ بنجاح", "تم نسخ الرابط" }, ui.Messages);
         }
 
-        [Fact(Skip = "Mono's shell execute does not hand the address to xdg-open here")]
+        [Fact(Skip = "Mono 6.8's shell execute finds xdg-open but returns before starting it (w32process-unix.c)")]
         public void StoreLinkGoesToTheBrowser()
         {
             string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
