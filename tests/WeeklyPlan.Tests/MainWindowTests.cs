@@ -113,25 +113,16 @@ namespace WeeklyPlan.Tests
         [Fact(Skip = "Mono 6.8's shell execute finds xdg-open but returns before starting it (w32process-unix.c)")]
         public void StoreLinkGoesToTheBrowser()
         {
-            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
-            string log = Path.Combine(folder, "opened");
-            File.WriteAllText(Path.Combine(folder, "xdg-open"), $"#!/bin/sh\necho \"$@\" > {log}\n");
-            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(folder, "xdg-open")).WaitForExit();
-            string path = Environment.GetEnvironmentVariable("PATH");
-            Environment.SetEnvironmentVariable("PATH", folder + ":" + path);
-            try
+            Ui.WithCommand("xdg-open", folder =>
             {
+                string log = Path.Combine(folder, "xdg-open.log");
                 Ui.Run(ui =>
                 {
                     Ui.Invoke(Ui.OpenForm1(), "hyperlinkLabelControl1_HyperlinkClick");
                     Ui.Until(() => File.Exists(log) && File.ReadAllText(log).Length > 0);
                 });
                 Assert.Equal("https://www.schoolplanner.example", File.ReadAllText(log).Trim());
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("PATH", path);
-            }
+            });
         }
     }
 }

@@ -57,29 +57,27 @@ namespace WeeklyPlan.Tests
         [Fact]
         public void ANewerVersionIsDownloadedAndItsInstallerStarted()
         {
-            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
-            File.WriteAllText(Path.Combine(folder, "msiexec"), $"#!/bin/sh\necho \"$@\" > {folder}/installer.log\n");
-            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(folder, "msiexec")).WaitForExit();
-            string path = Environment.GetEnvironmentVariable("PATH"), directory = Environment.CurrentDirectory;
-            Environment.SetEnvironmentVariable("PATH", folder + ":" + path);
-            Environment.CurrentDirectory = folder;
-            try
+            Ui.WithCommand("msiexec", folder =>
             {
-                using (var server = new TestServer { Version = "1.2.0" })
+                string directory = Environment.CurrentDirectory;
+                Environment.CurrentDirectory = folder;
+                try
                 {
-                    var ui = Start(server, "Yes");
-                    Assert.Equal(new[] { UpdateQuestion }, ui.Messages);
-                    Assert.DoesNotContain(server.Requests, request => request.StartsWith("/check"));
+                    using (var server = new TestServer { Version = "1.2.0" })
+                    {
+                        var ui = Start(server, "Yes");
+                        Assert.Equal(new[] { UpdateQuestion }, ui.Messages);
+                        Assert.DoesNotContain(server.Requests, request => request.StartsWith("/check"));
+                    }
+                }
+                finally
+                {
+                    Environment.CurrentDirectory = directory;
                 }
                 Assert.Equal("installer", File.ReadAllText(Path.Combine(folder, "WeeklyPlan.msi")));
-                Ui.Until(() => File.Exists(Path.Combine(folder, "installer.log")));
-                Assert.Equal("/i WeeklyPlan.msi", File.ReadAllText(Path.Combine(folder, "installer.log")).Trim());
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("PATH", path);
-                Environment.CurrentDirectory = directory;
-            }
+                Ui.Until(() => File.Exists(Path.Combine(folder, "msiexec.log")));
+                Assert.Equal("/i WeeklyPlan.msi", File.ReadAllText(Path.Combine(folder, "msiexec.log")).Trim());
+            });
         }
 
         [Fact]

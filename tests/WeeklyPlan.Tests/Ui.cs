@@ -164,6 +164,27 @@ namespace WeeklyPlan.Tests
         }
 
         /// <summary>
+        /// Runs the test with a command of that name first on PATH, in a folder of its own; the
+        /// command writes the arguments it was given to "command.log" in that folder.
+        /// </summary>
+        public static void WithCommand(string command, Action<string> test)
+        {
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+            File.WriteAllText(Path.Combine(folder, command), $"#!/bin/sh\necho \"$@\" > {folder}/{command}.log\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(folder, command)).WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", folder + ":" + path);
+            try
+            {
+                test(folder);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
+        }
+
+        /// <summary>
         /// Writes a plan sheet: the four keys, two more columns, the keys again, then a lesson and
         /// a homework note for each of five days ("subject n").
         /// </summary>
