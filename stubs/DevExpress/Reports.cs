@@ -222,31 +222,33 @@ namespace DevExpress.XtraReports.UI
             }
         }
 
-        /// <summary>Writes the report's texts as a workbook: a sheet row per label or table row.</summary>
+        /// <summary>Writes the report's texts as a workbook, on a worker thread: a sheet row per label or table row.</summary>
         public Task ExportToXlsAsync(string path)
         {
-            using (var workbook = new XLWorkbook())
+            return Task.Run(() =>
             {
-                var sheet = workbook.AddWorksheet("Report");
-                sheet.RightToLeft = true;
-                int line = 1;
-                foreach (var (band, row) in Parts())
+                using (var workbook = new XLWorkbook())
                 {
-                    foreach (var texts in band.Controls.SelectMany(control => control.Lines(row)))
+                    var sheet = workbook.AddWorksheet("Report");
+                    sheet.RightToLeft = true;
+                    int line = 1;
+                    foreach (var (band, row) in Parts())
                     {
-                        for (int i = 0; i < texts.Length; i++)
+                        foreach (var texts in band.Controls.SelectMany(control => control.Lines(row)))
                         {
-                            sheet.Cell(line, i + 1).Value = texts[i];
+                            for (int i = 0; i < texts.Length; i++)
+                            {
+                                sheet.Cell(line, i + 1).Value = texts[i];
+                            }
+                            line++;
                         }
-                        line++;
+                    }
+                    using (var stream = File.Create(path))
+                    {
+                        workbook.SaveAs(stream);
                     }
                 }
-                using (var stream = File.Create(path))
-                {
-                    workbook.SaveAs(stream);
-                }
-            }
-            return Task.CompletedTask;
+            });
         }
     }
 
