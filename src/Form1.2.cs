@@ -85,11 +85,11 @@ namespace WeeklyPlan
 
 
             // "الكل" is the all-items entry in the filter boxes. An export covers exactly one
-            // week, grade and class, so each box must hold a specific value. A null selection
-            // doesn't compare equal and passes these checks.
-            bool isDefaultComboBoxWeek = comboBoxWeek.SelectedItem?.ToString() == "الكل";
-            bool isDefaultComboBoxClass = comboBoxClass.SelectedItem?.ToString() == "الكل";
-            bool isDefaultComboBoxSection = comboBoxSection.SelectedItem?.ToString() == "الكل";
+            // week, grade and class, so each box must hold a specific value. A null selection,
+            // as before any import, counts as "الكل" and is stopped too.
+            bool isDefaultComboBoxWeek = (comboBoxWeek.SelectedItem?.ToString() ?? "الكل") == "الكل";
+            bool isDefaultComboBoxClass = (comboBoxClass.SelectedItem?.ToString() ?? "الكل") == "الكل";
+            bool isDefaultComboBoxSection = (comboBoxSection.SelectedItem?.ToString() ?? "الكل") == "الكل";
 
             if (isDefaultComboBoxWeek)
             {
@@ -125,8 +125,7 @@ namespace WeeklyPlan
                 return;
             }
 
-            // SelectedItem is read again here. It is non-null only if the boxes were filled by an
-            // import.
+            // SelectedItem is read again here. The checks above leave it non-null.
             ExportReportToPdf(comboBoxWeek.SelectedItem.ToString(), comboBoxClass.SelectedItem.ToString(), comboBoxSection.SelectedItem.ToString());
 
         }
@@ -254,9 +253,9 @@ namespace WeeklyPlan
 
         private void simpleButton4_Click(object sender, EventArgs e)
         {
-            bool isDefaultComboBoxWeek = comboBoxWeek.SelectedItem?.ToString() == "الكل";
-            bool isDefaultComboBoxClass = comboBoxClass.SelectedItem?.ToString() == "الكل";
-            bool isDefaultComboBoxSection = comboBoxSection.SelectedItem?.ToString() == "الكل";
+            bool isDefaultComboBoxWeek = (comboBoxWeek.SelectedItem?.ToString() ?? "الكل") == "الكل";
+            bool isDefaultComboBoxClass = (comboBoxClass.SelectedItem?.ToString() ?? "الكل") == "الكل";
+            bool isDefaultComboBoxSection = (comboBoxSection.SelectedItem?.ToString() ?? "الكل") == "الكل";
 
             if (isDefaultComboBoxWeek)
             {
@@ -535,7 +534,7 @@ namespace WeeklyPlan
         }
 
 
-        private void ExportReportToXLS(string week, string class1, string section)
+        private async void ExportReportToXLS(string week, string class1, string section)
         {
 
             // Same name rule as the PDF export; only the extension differs.
@@ -570,8 +569,8 @@ namespace WeeklyPlan
             {
                 string filePath = Path.Combine(saveFolderPath, filename);
                 XtraReport rep = FillReport();
-                // The success message is shown right after this call returns.
-                rep.ExportToXlsAsync(filePath);
+                // The success message is shown once the export has finished.
+                await rep.ExportToXlsAsync(filePath);
 
                 XtraMessageBox.Show("تم تصدير الملف بنجاح .");
 
@@ -687,9 +686,9 @@ namespace WeeklyPlan
         private void simpleButton8_Click(object sender, EventArgs e)
         {
 
-            bool isDefaultComboBoxWeek = comboBoxWeek.SelectedItem?.ToString() == "الكل";
-            bool isDefaultComboBoxClass = comboBoxClass.SelectedItem?.ToString() == "الكل";
-            bool isDefaultComboBoxSection = comboBoxSection.SelectedItem?.ToString() == "الكل";
+            bool isDefaultComboBoxWeek = (comboBoxWeek.SelectedItem?.ToString() ?? "الكل") == "الكل";
+            bool isDefaultComboBoxClass = (comboBoxClass.SelectedItem?.ToString() ?? "الكل") == "الكل";
+            bool isDefaultComboBoxSection = (comboBoxSection.SelectedItem?.ToString() ?? "الكل") == "الكل";
 
             if (isDefaultComboBoxWeek)
             {
@@ -728,9 +727,9 @@ namespace WeeklyPlan
 
         private void simpleButton5_Click(object sender, EventArgs e)
         {
-            bool isDefaultComboBoxWeek = comboBoxWeek.SelectedItem?.ToString() == "الكل";
-            bool isDefaultComboBoxClass = comboBoxClass.SelectedItem?.ToString() == "الكل";
-            bool isDefaultComboBoxSection = comboBoxSection.SelectedItem?.ToString() == "الكل";
+            bool isDefaultComboBoxWeek = (comboBoxWeek.SelectedItem?.ToString() ?? "الكل") == "الكل";
+            bool isDefaultComboBoxClass = (comboBoxClass.SelectedItem?.ToString() ?? "الكل") == "الكل";
+            bool isDefaultComboBoxSection = (comboBoxSection.SelectedItem?.ToString() ?? "الكل") == "الكل";
 
             if (isDefaultComboBoxWeek)
             {

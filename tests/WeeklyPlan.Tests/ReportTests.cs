@@ -18,7 +18,7 @@ namespace WeeklyPlan.Tests
         /// Imports a plan, fills the school settings, chooses week, grade and class, and presses
         /// the button with the save folder already chosen; returns the messages and the folder.
         /// </summary>
-        private static (Ui ui, string folder) Export(string button, string page, string week = "1", string[][] plan = null, Action<Form1> after = null)
+        private static (Ui ui, string folder) Export(string button, string page, string week = "1", string[][] plan = null, Action<Form1, Ui> after = null)
         {
             string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
             var ui = Ui.Run(run =>
@@ -37,7 +37,7 @@ namespace WeeklyPlan.Tests
                 Ui.Get<ComboBoxEdit>(form, "comboBoxSection").SelectedItem = "أ";
                 Ui.Set(form, "saveFolderPath", folder);
                 Ui.Press(form, page, button);
-                after?.Invoke(form);
+                after?.Invoke(form, run);
             });
             return (ui, folder);
         }
@@ -48,7 +48,7 @@ namespace WeeklyPlan.Tests
         public void PreviewShowsTheReportPage()
         {
             Size shown = Size.Empty;
-            Export("simpleButton4", "navigationPage2", after: form =>
+            Export("simpleButton4", "navigationPage2", after: (form, _) =>
                 shown = Application.OpenForms.Cast<Form>().Single(open => open.Text == "معاينة التقرير").Controls.OfType<PictureBox>().Single().Image.Size);
             Assert.Equal(new Size(1169, 60 + 180 + 2 * 80 + 60), shown);
         }
@@ -80,7 +80,15 @@ namespace WeeklyPlan.Tests
         [Fact]
         public void XlsExportHoldsTheSettingsSubjectsAndNotes()
         {
-            string path = OnlyFile(Export("simpleButton8", "navigationPage7", week: "3/5 بتاريخ 1447").folder);
+            var (ui, folder) = Export("simpleButton8", "navigationPage7", week: "3/5 بتاريخ 1447", after: (form, run) =>
+            {
+                Ui.Until(() => run.Messages.Count == 1);
+                // An export into a folder that is gone fails, and says nothing of success.
+                Ui.Set(form, "saveFolderPath", Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString()));
+                Ui.Press(form, "navigationPage7", "simpleButton8");
+            });
+            Assert.Equal(new[] { Saved }, ui.Messages);
+            string path = OnlyFile(folder);
             Assert.Equal("خطة التعلم للأسبوع 35 -الأول-أ.xls", Path.GetFileName(path));
             using (var workbook = new XLWorkbook(File.OpenRead(path)))
             {
@@ -98,7 +106,15 @@ namespace WeeklyPlan.Tests
         [Fact]
         public void NothingIsWrittenWithoutAChoiceOrWithDuplicateSubjects()
         {
-            var all = Export("simpleButton1", "navigationPage2", after: form =>
+            var buttons = new[] { ("simpleButton1", "navigationPage2"), ("simpleButton4", "navigationPage2"), ("simpleButton5", "navigationPage7"), ("simpleButton8", "navigationPage7") };
+            var beforeImport = Ui.Run(run =>
+            {
+                var form = Ui.OpenForm1();
+                Array.ForEach(buttons, pair => Ui.Press(form, pair.Item2, pair.Item1));
+            });
+            Assert.Equal(Enumerable.Repeat("يرجى تحديد الأسبوع", 4), beforeImport.Messages);
+
+            var all = Export("simpleButton1", "navigationPage2", after: (form, _) =>
             {
                 Ui.Get<ComboBoxEdit>(form, "comboBoxSection").SelectedItem = "الكل";
                 Ui.Press(form, "navigationPage7", "simpleButton5");
@@ -111,7 +127,7 @@ namespace WeeklyPlan.Tests
             Assert.Single(Directory.GetFiles(all.folder));
 
             var duplicate = new[] { "1", "الأول", "أ", "علوم" };
-            foreach (var (button, page) in new[] { ("simpleButton1", "navigationPage2"), ("simpleButton4", "navigationPage2") })
+            foreach (var (button, page) in buttons.Take(2))
             {
                 var (ui, folder) = Export(button, page, plan: new[] { duplicate, new[] { "1", "الأول", "أ", "رياضيات" }, duplicate });
                 Assert.EndsWith("المواد المكرره هي : علوم", Assert.Single(ui.Messages));
@@ -122,7 +138,7 @@ namespace WeeklyPlan.Tests
         [Fact]
         public void TheSaveFolderIsAskedForWhileNoneIsChosen()
         {
-            var (ui, folder) = Export("simpleButton1", "navigationPage2", after: form =>
+            var (ui, folder) = Export("simpleButton1", "navigationPage2", after: (form, _) =>
             {
                 Ui.Set(form, "saveFolderPath", string.Empty);
                 Ui.Press(form, "navigationPage7", "simpleButton5");
