@@ -362,7 +362,7 @@ namespace WeeklyPlan
                         return null;
                     }
                     var firstCell = firstRow.FirstCellUsed();
-                    var lastCell = lastRow.LastCellUsed();
+                    var lastCell = worksheet.LastCellUsed();
                     if (firstCell == null || lastCell == null)
                     {
                         XtraMessageBox.Show("لم يتم العثور على خلايا مستخدمة في الورقة.", "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -370,10 +370,9 @@ namespace WeeklyPlan
                     }
 
                     // The range runs from the first used cell of the first used row to the last
-                    // used cell of the last used row. Columns to the left of the header's first
-                    // cell, or to the right of the last row's last cell, are left out even when
-                    // other rows use them. For example, a header in B1:E1 and a last row ending at
-                    // D10 give B1:D10, so column E is dropped.
+                    // used row and the last used column of the sheet. Columns to the left of the
+                    // header's first cell are left out even when other rows use them. For example,
+                    // a header in B1:E1 and a last row ending at D10 give B1:E10.
                     var range = worksheet.Range(firstCell.Address, lastCell.Address);
                     var columnNames = new HashSet<string>(); // لتخزين أسماء الأعمدة الفريدة
 

@@ -31,7 +31,14 @@ namespace WeeklyPlan.Tests
             Ui.Run(ui =>
             {
                 var form = Ui.OpenForm1();
-                Ui.Import(ui, form, Ui.WriteSheet(Plan));
+                string sheet = Ui.WriteSheet(Plan);
+                using (var workbook = new XLWorkbook(sheet))
+                {
+                    // The last row's last note is empty; its column is still imported for all.
+                    workbook.Worksheet(1).Cell(Plan.Length + 1, 20).Clear();
+                    workbook.Save();
+                }
+                Ui.Import(ui, form, sheet);
                 var gridView1 = Ui.Get<GridView>(form, "gridView1");
                 var gridView2 = Ui.Get<GridView>(form, "gridView2");
                 Assert.Equal(new[] { "رياضيات", "علوم", "لغتي", "علوم" }, Column(gridView1, "المادة"));
