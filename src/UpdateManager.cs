@@ -23,7 +23,7 @@ namespace WeeklyPlan
 
         public async Task CheckForUpdatesAsync()
         {
-            WebClient webClient = new WebClient();
+            using WebClient webClient = new WebClient();
 
             webClient.DownloadProgressChanged += (s, ev) =>
             {
