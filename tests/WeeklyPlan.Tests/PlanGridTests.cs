@@ -25,20 +25,26 @@ namespace WeeklyPlan.Tests
 
         private static object[] Items(Form1 form, string combo) => Ui.Get<ComboBoxEdit>(form, combo).Properties.Items.Cast<object>().ToArray();
 
+        /// <summary>Writes a plan sheet with these keys, then changes it as the test needs.</summary>
+        private static string EditedSheet(string[][] keys, Action<IXLWorksheet> edit)
+        {
+            string path = Ui.WriteSheet(keys);
+            using (var workbook = new XLWorkbook(path))
+            {
+                edit(workbook.Worksheet(1));
+                workbook.Save();
+            }
+            return path;
+        }
+
         [Fact]
         public void ImportFillsBothGridsAndTheFilters()
         {
             Ui.Run(ui =>
             {
                 var form = Ui.OpenForm1();
-                string sheet = Ui.WriteSheet(Plan);
-                using (var workbook = new XLWorkbook(sheet))
-                {
-                    // The last row's last note is empty; its column is still imported for all.
-                    workbook.Worksheet(1).Cell(Plan.Length + 1, 20).Clear();
-                    workbook.Save();
-                }
-                Ui.Import(ui, form, sheet);
+                // The last row's last note is empty; its column is still imported for all.
+                Ui.Import(ui, form, EditedSheet(Plan, sheet => sheet.Cell(Plan.Length + 1, 20).Clear()));
                 var gridView1 = Ui.Get<GridView>(form, "gridView1");
                 var gridView2 = Ui.Get<GridView>(form, "gridView2");
                 Assert.Equal(new[] { "رياضيات", "علوم", "لغتي", "علوم" }, Column(gridView1, "المادة"));
@@ -93,15 +99,12 @@ namespace WeeklyPlan.Tests
             Ui.Run(ui =>
             {
                 var form = Ui.OpenForm1();
-                string path = Ui.WriteSheet(new[] { "1", "الأول", "أ", "علوم" });
-                using (var workbook = new XLWorkbook(path))
+                Ui.Import(ui, form, EditedSheet(new[] { new[] { "1", "الأول", "أ", "علوم" } }, sheet =>
                 {
-                    workbook.Worksheet(1).Cell(2, 12).Clear();
-                    workbook.Worksheet(1).Cell(1, 21).Value = "المادة";
-                    workbook.Worksheet(1).Cell(2, 21).Value = "x";
-                    workbook.Save();
-                }
-                Ui.Import(ui, form, path);
+                    sheet.Cell(2, 12).Clear();
+                    sheet.Cell(1, 21).Value = "المادة";
+                    sheet.Cell(2, 21).Value = "x";
+                }));
                 var gridView1 = Ui.Get<GridView>(form, "gridView1");
                 Assert.Equal(DBNull.Value, gridView1.GetRowCellValue(0, "واجب 1"));
                 Assert.Equal("x", gridView1.GetRowCellValue(0, "المادة_2"));
@@ -188,14 +191,8 @@ namespace WeeklyPlan.Tests
             Ui.Run(ui =>
             {
                 var form = Ui.OpenForm1();
-                string path = Ui.WriteSheet(Plan);
-                using (var workbook = new XLWorkbook(path))
-                {
-                    workbook.Worksheet(1).Columns(15, 20).Delete();
-                    workbook.Save();
-                }
                 Ui.Get<MemoEdit>(form, "memoEdit5").Text = "قديم";
-                Ui.Import(ui, form, path);
+                Ui.Import(ui, form, EditedSheet(Plan, sheet => sheet.Columns(15, 20).Delete()));
                 Ui.Invoke(form, "repositoryItemButtonEdit2_ButtonClick");
                 Assert.Equal("رياضيات 4", Ui.Get<MemoEdit>(form, "memoEdit4").Text);
                 Assert.Equal("قديم", Ui.Get<MemoEdit>(form, "memoEdit5").Text);

@@ -110,7 +110,10 @@ namespace WeeklyPlan.Tests
             var beforeImport = Ui.Run(run =>
             {
                 var form = Ui.OpenForm1();
-                Array.ForEach(buttons, pair => Ui.Press(form, pair.Item2, pair.Item1));
+                foreach (var (button, page) in buttons)
+                {
+                    Ui.Press(form, page, button);
+                }
             });
             Assert.Equal(Enumerable.Repeat("يرجى تحديد الأسبوع", 4), beforeImport.Messages);
 
