@@ -2,17 +2,9 @@ using System;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
-using System.IO.Compression;
-using System.Linq;
-using System.Linq.Expressions;
-using System.Management;
-using System.Net.Http;
 using System.Windows.Forms;
-using ClosedXML.Excel;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraReports.UI;
-using static System.Collections.Specialized.BitVector32;
 
 namespace WeeklyPlan
 {
