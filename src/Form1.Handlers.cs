@@ -157,13 +157,13 @@ namespace WeeklyPlan
 
         private void simpleButton3_Click(object sender, EventArgs e)
         {
-            using (var process = new System.Windows.Forms.OpenFileDialog())
+            using (var openFileDialog = new System.Windows.Forms.OpenFileDialog())
             {
-                process.Filter = "Excel Files|*.xls;*.xlsx";
+                openFileDialog.Filter = "Excel Files|*.xls;*.xlsx";
 
-                if (process.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                if (openFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    string filePath = process.FileName;
+                    string filePath = openFileDialog.FileName;
                     DataTable dataTable = ReadExcelFile(filePath);
 
                     if (dataTable != null)
@@ -357,32 +357,32 @@ namespace WeeklyPlan
         /// </summary>
         private XtraReport1 FillReport()
         {
-            DataTable originalDataTable = new DataTable();
+            DataTable reportTable = new DataTable();
 
             // إضافة الأعمدة من GridView إلى DataTable
             foreach (DevExpress.XtraGrid.Columns.GridColumn column in gridView2.VisibleColumns)
             {
                 // ColumnType keeps each cell's type, so the copied values fit their columns.
-                originalDataTable.Columns.Add(column.FieldName, column.ColumnType);
+                reportTable.Columns.Add(column.FieldName, column.ColumnType);
             }
 
             // إضافة الصفوف من GridView إلى DataTable
             for (int rowHandle = 0; rowHandle < gridView2.RowCount; rowHandle++)
             {
-                DataRow row = originalDataTable.NewRow();
+                DataRow row = reportTable.NewRow();
                 foreach (DevExpress.XtraGrid.Columns.GridColumn column in gridView2.VisibleColumns)
                 {
                     // Values are read by field name, not by position, so the column order in the
                     // copy follows VisibleColumns.
                     row[column.FieldName] = gridView2.GetRowCellValue(rowHandle, column.FieldName);
                 }
-                originalDataTable.Rows.Add(row);
+                reportTable.Rows.Add(row);
             }
 
 
             // إنشاء التقرير وربطه بالبيانات
             var rep = new XtraReport1();
-            rep.DataSource = originalDataTable;
+            rep.DataSource = reportTable;
 
 
             // ربط البيانات بالعناصر داخل التقرير
@@ -394,23 +394,23 @@ namespace WeeklyPlan
             // through the "{0}" format strings, and 3 to 13 feed the table cells. Fewer visible
             // columns makes Columns[n] throw. Because DataBindings.Add appends, each call builds a
             // new XtraReport1 rather than rebinding one.
-            xrLabel18.DataBindings.Add("Text", null, originalDataTable.Columns[0].ColumnName, "الخطة الأسبوعية للأسبوع: {0}");
-            xrLabel19.DataBindings.Add("Text", null, originalDataTable.Columns[1].ColumnName, "الصف : {0}");
-            xrLabel20.DataBindings.Add("Text", null, originalDataTable.Columns[2].ColumnName, "الفصل : {0}");
+            xrLabel18.DataBindings.Add("Text", null, reportTable.Columns[0].ColumnName, "الخطة الأسبوعية للأسبوع: {0}");
+            xrLabel19.DataBindings.Add("Text", null, reportTable.Columns[1].ColumnName, "الصف : {0}");
+            xrLabel20.DataBindings.Add("Text", null, reportTable.Columns[2].ColumnName, "الفصل : {0}");
 
 
 
-            rep.FindControl("xrTableCell7", true).DataBindings.Add("Text", null, originalDataTable.Columns[3].ColumnName);
-            rep.FindControl("xrTableCell8", true).DataBindings.Add("Text", null, originalDataTable.Columns[4].ColumnName);
-            rep.FindControl("xrTableCell14", true).DataBindings.Add("Text", null, originalDataTable.Columns[5].ColumnName);
-            rep.FindControl("xrTableCell9", true).DataBindings.Add("Text", null, originalDataTable.Columns[6].ColumnName);
-            rep.FindControl("xrTableCell15", true).DataBindings.Add("Text", null, originalDataTable.Columns[7].ColumnName);
-            rep.FindControl("xrTableCell10", true).DataBindings.Add("Text", null, originalDataTable.Columns[8].ColumnName);
-            rep.FindControl("xrTableCell16", true).DataBindings.Add("Text", null, originalDataTable.Columns[9].ColumnName);
-            rep.FindControl("xrTableCell11", true).DataBindings.Add("Text", null, originalDataTable.Columns[10].ColumnName);
-            rep.FindControl("xrTableCell17", true).DataBindings.Add("Text", null, originalDataTable.Columns[11].ColumnName);
-            rep.FindControl("xrTableCell12", true).DataBindings.Add("Text", null, originalDataTable.Columns[12].ColumnName);
-            rep.FindControl("xrTableCell18", true).DataBindings.Add("Text", null, originalDataTable.Columns[13].ColumnName);
+            rep.FindControl("xrTableCell7", true).DataBindings.Add("Text", null, reportTable.Columns[3].ColumnName);
+            rep.FindControl("xrTableCell8", true).DataBindings.Add("Text", null, reportTable.Columns[4].ColumnName);
+            rep.FindControl("xrTableCell14", true).DataBindings.Add("Text", null, reportTable.Columns[5].ColumnName);
+            rep.FindControl("xrTableCell9", true).DataBindings.Add("Text", null, reportTable.Columns[6].ColumnName);
+            rep.FindControl("xrTableCell15", true).DataBindings.Add("Text", null, reportTable.Columns[7].ColumnName);
+            rep.FindControl("xrTableCell10", true).DataBindings.Add("Text", null, reportTable.Columns[8].ColumnName);
+            rep.FindControl("xrTableCell16", true).DataBindings.Add("Text", null, reportTable.Columns[9].ColumnName);
+            rep.FindControl("xrTableCell11", true).DataBindings.Add("Text", null, reportTable.Columns[10].ColumnName);
+            rep.FindControl("xrTableCell17", true).DataBindings.Add("Text", null, reportTable.Columns[11].ColumnName);
+            rep.FindControl("xrTableCell12", true).DataBindings.Add("Text", null, reportTable.Columns[12].ColumnName);
+            rep.FindControl("xrTableCell18", true).DataBindings.Add("Text", null, reportTable.Columns[13].ColumnName);
 
             // School and staff fields come from the editors on the settings page as they are now,
             // not from saved settings, so unsaved edits still appear.
@@ -458,12 +458,12 @@ namespace WeeklyPlan
 
             if (string.IsNullOrEmpty(saveFolderPath))
             {
-                using (var process = new System.Windows.Forms.FolderBrowserDialog())
+                using (var folderBrowserDialog = new System.Windows.Forms.FolderBrowserDialog())
                 {
-                    process.Description = "حدد مجلد حفظ التقارير";
-                    if (process.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                    folderBrowserDialog.Description = "حدد مجلد حفظ التقارير";
+                    if (folderBrowserDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     {
-                        saveFolderPath = process.SelectedPath;
+                        saveFolderPath = folderBrowserDialog.SelectedPath;
                     }
 
                 }
@@ -503,12 +503,12 @@ namespace WeeklyPlan
 
             if (string.IsNullOrEmpty(saveFolderPath))
             {
-                using (var process = new System.Windows.Forms.FolderBrowserDialog())
+                using (var folderBrowserDialog = new System.Windows.Forms.FolderBrowserDialog())
                 {
-                    process.Description = "حدد مجلد حفظ التقارير";
-                    if (process.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                    folderBrowserDialog.Description = "حدد مجلد حفظ التقارير";
+                    if (folderBrowserDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     {
-                        saveFolderPath = process.SelectedPath;
+                        saveFolderPath = folderBrowserDialog.SelectedPath;
                     }
 
                 }
@@ -546,12 +546,12 @@ namespace WeeklyPlan
 
             if (string.IsNullOrEmpty(saveFolderPath))
             {
-                using (var process = new System.Windows.Forms.FolderBrowserDialog())
+                using (var folderBrowserDialog = new System.Windows.Forms.FolderBrowserDialog())
                 {
-                    process.Description = "حدد مجلد حفظ التقارير";
-                    if (process.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                    folderBrowserDialog.Description = "حدد مجلد حفظ التقارير";
+                    if (folderBrowserDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     {
-                        saveFolderPath = process.SelectedPath;
+                        saveFolderPath = folderBrowserDialog.SelectedPath;
                     }
 
                 }
@@ -575,8 +575,8 @@ namespace WeeklyPlan
             XtraReport rep = FillReport();
             // The report is built fresh on each preview, so it reflects the current filter and any
             // edits made since the last one.
-            ReportPrintTool rep1 = new ReportPrintTool(rep, false);
-            rep1.ShowPreview();
+            ReportPrintTool printTool = new ReportPrintTool(rep, false);
+            printTool.ShowPreview();
 
         }
 

@@ -439,8 +439,8 @@ namespace WeeklyPlan
         private void Form1_Load(object sender, EventArgs e)
         {
             hyperlinkLabelControl1.Text = "انقر هنا لزيارة المتجر";
-            SplashScreen1 SharedData = new SplashScreen1();
-            textEdit10.Text = SharedData.currentVersion;
+            SplashScreen1 splashScreen = new SplashScreen1();
+            textEdit10.Text = splashScreen.currentVersion;
 
             // The file name is relative, so it resolves against the process's current directory,
             // which is not necessarily the folder of the executable.
