@@ -106,14 +106,12 @@ namespace WeeklyPlan
                 return;
             }
 
-            // Duplicate refills duplicateRows on every call, so the count reflects only the
-            // current rows of gridView1.
-            Duplicate();
-            if (duplicateRows.Count != 0)
+            // FindDuplicateSubjects refills duplicateSubjects on every call, so the count reflects
+            // only the current rows of gridView1.
+            FindDuplicateSubjects();
+            if (duplicateSubjects.Count != 0)
             {
-
-                string recordNumbersString = string.Join(", ", duplicateRows);
-                XtraMessageBox.Show("يرجى حذف المادة المكرره قبل التصدير " + "المواد المكرره هي : " + recordNumbersString);
+                XtraMessageBox.Show("يرجى حذف المادة المكرره قبل التصدير " + "المواد المكرره هي : " + string.Join(", ", duplicateSubjects));
                 return;
             }
 
@@ -169,13 +167,15 @@ namespace WeeklyPlan
                     if (dataTable != null)
                     {
                         // Only the presence of the four headers is checked, not their position.
-                        // Duplicate reads the key by position from columns 0 to 3 of gridView1.
+                        // FindDuplicateSubjects reads the key by position from columns 0 to 3 of
+                        // gridView1.
                         if (dataTable.Columns.Contains("الأسبوع") && dataTable.Columns.Contains("الصف") && dataTable.Columns.Contains("الفصل") && dataTable.Columns.Contains("المادة"))
                         {
                             if (gridControl1 != null && gridControl2 != null)
                             {
                                 // Both grids get the same DataTable instance, so a note written
-                                // through gridView2 is also seen by gridView1 and by Duplicate.
+                                // through gridView2 is also seen by gridView1 and by
+                                // FindDuplicateSubjects.
                                 gridControl1.DataSource = dataTable;
                                 gridControl2.DataSource = dataTable;
 
@@ -272,12 +272,10 @@ namespace WeeklyPlan
                 return;
             }
 
-            Duplicate();
-            if (duplicateRows.Count != 0)
+            FindDuplicateSubjects();
+            if (duplicateSubjects.Count != 0)
             {
-
-                string recordNumbersString = string.Join(", ", duplicateRows);
-                XtraMessageBox.Show("يرجى حذف المادة المكرره قبل المعاينة " + "المواد المكرره هي : " + recordNumbersString);
+                XtraMessageBox.Show("يرجى حذف المادة المكرره قبل المعاينة " + "المواد المكرره هي : " + string.Join(", ", duplicateSubjects));
                 return;
             }
 
@@ -285,14 +283,14 @@ namespace WeeklyPlan
         }
 
         /// <summary>
-        /// Rebuilds duplicateRows from gridView1. Each row's key is columns 0 to 3 joined with "-".
-        /// A row with any null key cell is skipped as a candidate.
+        /// Rebuilds duplicateSubjects from gridView1. Each row's key is columns 0 to 3 joined with
+        /// "-". A row with any null key cell is skipped as a candidate.
         /// </summary>
-        private void Duplicate()
+        private void FindDuplicateSubjects()
         {
             var gridView = gridView1;
 
-            duplicateRows.Clear();
+            duplicateSubjects.Clear();
 
 
 
@@ -301,40 +299,40 @@ namespace WeeklyPlan
             for (int i = 0; i < gridView.RowCount; i++)
             {
 
-                string gradeValueI = gridView.GetRowCellValue(i, gridView.Columns[0])?.ToString();
-                string groupValueI = gridView.GetRowCellValue(i, gridView.Columns[1])?.ToString();
-                string lessonValueI = gridView.GetRowCellValue(i, gridView.Columns[2])?.ToString();
+                string weekValueI = gridView.GetRowCellValue(i, gridView.Columns[0])?.ToString();
+                string classValueI = gridView.GetRowCellValue(i, gridView.Columns[1])?.ToString();
+                string sectionValueI = gridView.GetRowCellValue(i, gridView.Columns[2])?.ToString();
 
                 string subjectValueI = gridView.GetRowCellValue(i, gridView.Columns[3])?.ToString();
 
-                if (gradeValueI != null && groupValueI != null && lessonValueI != null && subjectValueI != null)
+                if (weekValueI != null && classValueI != null && sectionValueI != null && subjectValueI != null)
                 {
                     // التحقق من التكرار
 
                     // تكوين السلسلة المشتركة من قيم الخلايا الأربعة 
-                    string combinedValueI = gradeValueI + "-" + groupValueI + "-" + lessonValueI + "-" + subjectValueI;
+                    string combinedValueI = weekValueI + "-" + classValueI + "-" + sectionValueI + "-" + subjectValueI;
 
                     // Each row is compared only with earlier rows, so the first occurrence is
-                    // never reported. A later copy adds its subject once per earlier match. For
-                    // example, three identical rows add the subject 0 + 1 + 2 = 3 times.
+                    // never reported. The set keeps each subject once, however many copies there
+                    // are.
                     for (int j = 0; j < i; j++)
                     {
                         // الحصول على قيمة الخلية الحالية
-                        string gradeValueJ = gridView.GetRowCellValue(j, gridView.Columns[0])?.ToString();
+                        string weekValueJ = gridView.GetRowCellValue(j, gridView.Columns[0])?.ToString();
                         // An earlier row with null cells is still compared. Null concatenates as
                         // empty here.
-                        string groupValueJ = gridView.GetRowCellValue(j, gridView.Columns[1])?.ToString();
-                        string lessonValueJ = gridView.GetRowCellValue(j, gridView.Columns[2])?.ToString();
+                        string classValueJ = gridView.GetRowCellValue(j, gridView.Columns[1])?.ToString();
+                        string sectionValueJ = gridView.GetRowCellValue(j, gridView.Columns[2])?.ToString();
 
                         string subjectValueJ = gridView.GetRowCellValue(j, gridView.Columns[3])?.ToString();
 
-                        string combinedValueJ = gradeValueJ + "-" + groupValueJ + "-" + lessonValueJ + "-" + subjectValueJ;
+                        string combinedValueJ = weekValueJ + "-" + classValueJ + "-" + sectionValueJ + "-" + subjectValueJ;
                         // التحقق من وجود الصف في القائمة
                         if (combinedValueI == combinedValueJ)
                         {
                             // Only the subject text is recorded, not the row index. The message
-                            // lists subject names, with repeats.
-                            duplicateRows.Add(gridView.GetRowCellValue(i, gridView.Columns[3])?.ToString());
+                            // lists subject names.
+                            duplicateSubjects.Add(subjectValueI);
 
                         }
 
@@ -705,12 +703,10 @@ namespace WeeklyPlan
                 return;
             }
 
-            Duplicate();
-            if (duplicateRows.Count != 0)
+            FindDuplicateSubjects();
+            if (duplicateSubjects.Count != 0)
             {
-
-                string recordNumbersString = string.Join(", ", duplicateRows);
-                XtraMessageBox.Show("يرجى حذف المادة المكرره قبل التصدير " + "المواد المكرره هي : " + recordNumbersString);
+                XtraMessageBox.Show("يرجى حذف المادة المكرره قبل التصدير " + "المواد المكرره هي : " + string.Join(", ", duplicateSubjects));
                 return;
             }
 
@@ -746,12 +742,10 @@ namespace WeeklyPlan
                 return;
             }
 
-            Duplicate();
-            if (duplicateRows.Count != 0)
+            FindDuplicateSubjects();
+            if (duplicateSubjects.Count != 0)
             {
-
-                string recordNumbersString = string.Join(", ", duplicateRows);
-                XtraMessageBox.Show("يرجى حذف المادة المكرره قبل التصدير " + "المواد المكرره هي : " + recordNumbersString);
+                XtraMessageBox.Show("يرجى حذف المادة المكرره قبل التصدير " + "المواد المكرره هي : " + string.Join(", ", duplicateSubjects));
                 return;
             }
 

@@ -212,8 +212,7 @@ namespace WeeklyPlan
         private DevExpress.Utils.SvgImageCollection svgImageCollection1;
         private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem10;
         private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem11;
-        private Dictionary<int, bool> duplicateRowsMap = new Dictionary<int, bool>(); // مخزن مؤقت لنتائج الفحص
-        private HashSet<string> duplicateRows = new HashSet<string>();
+        private HashSet<string> duplicateSubjects = new HashSet<string>();
         public Form1()
         {
             InitializeComponent();
