@@ -34,9 +34,9 @@ namespace WeeklyPlan
             this.layoutControlItem8 = new DevExpress.XtraLayout.LayoutControlItem();
             this.textEdit2 = new DevExpress.XtraEditors.TextEdit();
             this.layoutControlItem16 = new DevExpress.XtraLayout.LayoutControlItem();
-            this.textEdit7 = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.comboBoxYear = new DevExpress.XtraEditors.ComboBoxEdit();
             this.layoutControlItem17 = new DevExpress.XtraLayout.LayoutControlItem();
-            this.textEdit71 = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.comboBoxTerm = new DevExpress.XtraEditors.ComboBoxEdit();
             this.layoutControlItem9 = new DevExpress.XtraLayout.LayoutControlItem();
             this.textEdit3 = new DevExpress.XtraEditors.TextEdit();
             this.layoutControlItem10 = new DevExpress.XtraLayout.LayoutControlItem();
@@ -278,23 +278,23 @@ namespace WeeklyPlan
             // 
             // layoutControlItem16
             // 
-            this.layoutControlItem16.Control = this.textEdit7;
+            this.layoutControlItem16.Control = this.comboBoxYear;
             this.layoutControlItem16.Text = "العام الدراسي";
             // 
-            // textEdit7
+            // comboBoxYear
             // 
-            this.textEdit7.Name = "textEdit7";
-            this.textEdit7.Properties.Items.AddRange(new object[] { "1446 هـ", "1447 هـ", "1448 هـ", "1449 هـ", "1450 هـ" });
+            this.comboBoxYear.Name = "comboBoxYear";
+            this.comboBoxYear.Properties.Items.AddRange(new object[] { "1446 هـ", "1447 هـ", "1448 هـ", "1449 هـ", "1450 هـ" });
             // 
             // layoutControlItem17
             // 
-            this.layoutControlItem17.Control = this.textEdit71;
+            this.layoutControlItem17.Control = this.comboBoxTerm;
             this.layoutControlItem17.Text = "الفصل الدراسي";
             // 
-            // textEdit71
+            // comboBoxTerm
             // 
-            this.textEdit71.Name = "textEdit71";
-            this.textEdit71.Properties.Items.AddRange(new object[] { "الفصل الدراسي الأول", "الفصل الدراسي الثاني", "الفصل الدراسي الثالث" });
+            this.comboBoxTerm.Name = "comboBoxTerm";
+            this.comboBoxTerm.Properties.Items.AddRange(new object[] { "الفصل الدراسي الأول", "الفصل الدراسي الثاني", "الفصل الدراسي الثالث" });
             // 
             // layoutControlItem9
             // 

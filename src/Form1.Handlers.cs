@@ -128,8 +128,8 @@ namespace WeeklyPlan
             Properties.Settings.Default.SchoolName = textEdit2.Text;
             // SelectedItem is dereferenced directly, so both year lists need a selection before
             // saving.
-            Properties.Settings.Default.YearCurrent = textEdit7.SelectedItem.ToString();
-            Properties.Settings.Default.LevelYear = textEdit71.SelectedItem.ToString();
+            Properties.Settings.Default.YearCurrent = comboBoxYear.SelectedItem.ToString();
+            Properties.Settings.Default.LevelYear = comboBoxTerm.SelectedItem.ToString();
             Properties.Settings.Default.Emp1 = textEdit3.Text;
             Properties.Settings.Default.Emp1Name = textEdit4.Text;
             Properties.Settings.Default.Emp2 = textEdit5.Text;
@@ -415,8 +415,8 @@ namespace WeeklyPlan
             rep.FindControl("xrLabel4", true).Text = textEdit1.Text;
             rep.FindControl("xrLabel6", true).Text = textEdit2.Text;
 
-            rep.FindControl("xrLabel5", true).Text = textEdit71.SelectedItem.ToString();
-            rep.FindControl("xrLabel7", true).Text = textEdit7.SelectedItem.ToString();
+            rep.FindControl("xrLabel5", true).Text = comboBoxTerm.SelectedItem.ToString();
+            rep.FindControl("xrLabel7", true).Text = comboBoxYear.SelectedItem.ToString();
 
             rep.FindControl("xrLabel9", true).Text = textEdit3.Text;
             rep.FindControl("xrLabel10", true).Text = textEdit4.Text;

@@ -69,9 +69,9 @@ namespace WeeklyPlan
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem15;
         private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem2;
         private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem4;
-        private DevExpress.XtraEditors.ComboBoxEdit textEdit7;
+        private DevExpress.XtraEditors.ComboBoxEdit comboBoxYear;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem16;
-        private DevExpress.XtraEditors.ComboBoxEdit textEdit71;
+        private DevExpress.XtraEditors.ComboBoxEdit comboBoxTerm;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem17;
         private DevExpress.XtraEditors.SimpleButton simpleButton3;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem18;
@@ -447,8 +447,8 @@ namespace WeeklyPlan
             // تحميل البيانات المحفوظة في الإعدادات
             textEdit1.Text = Properties.Settings.Default.EduAdmin;
             textEdit2.Text = Properties.Settings.Default.SchoolName;
-            textEdit7.SelectedItem = Properties.Settings.Default.YearCurrent;
-            textEdit71.SelectedItem = Properties.Settings.Default.LevelYear;
+            comboBoxYear.SelectedItem = Properties.Settings.Default.YearCurrent;
+            comboBoxTerm.SelectedItem = Properties.Settings.Default.LevelYear;
             textEdit3.Text = Properties.Settings.Default.Emp1;
             textEdit4.Text = Properties.Settings.Default.Emp1Name;
             textEdit5.Text = Properties.Settings.Default.Emp2;

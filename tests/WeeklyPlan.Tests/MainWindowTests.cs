@@ -52,8 +52,8 @@ namespace WeeklyPlan.Tests
                 var form = Ui.OpenForm1();
                 Ui.Get<TextEdit>(form, "textEdit1").Text = "إدارة تعليم الرياض";
                 Ui.Get<TextEdit>(form, "textEdit2").Text = "مدرسة النور";
-                Ui.Get<ComboBoxEdit>(form, "textEdit7").SelectedItem = "1447 هـ";
-                Ui.Get<ComboBoxEdit>(form, "textEdit71").SelectedItem = "الفصل الدراسي الثاني";
+                Ui.Get<ComboBoxEdit>(form, "comboBoxYear").SelectedItem = "1447 هـ";
+                Ui.Get<ComboBoxEdit>(form, "comboBoxTerm").SelectedItem = "الفصل الدراسي الثاني";
                 Ui.Get<TextEdit>(form, "textEdit3").Text = "الوكيل :";
                 Ui.Get<TextEdit>(form, "textEdit4").Text = "سعد";
                 Ui.Get<TextEdit>(form, "textEdit5").Text = "المدير :";
@@ -64,8 +64,8 @@ namespace WeeklyPlan.Tests
 
                 var next = Ui.OpenForm1();
                 Assert.Equal(new object[] { "إدارة تعليم الرياض", "مدرسة النور", "1447 هـ", "الفصل الدراسي الثاني", "الوكيل :", "سعد", "المدير :", "خالد" },
-                    new object[] { Ui.Get<TextEdit>(next, "textEdit1").Text, Ui.Get<TextEdit>(next, "textEdit2").Text, Ui.Get<ComboBoxEdit>(next, "textEdit7").SelectedItem,
-                        Ui.Get<ComboBoxEdit>(next, "textEdit71").SelectedItem, Ui.Get<TextEdit>(next, "textEdit3").Text, Ui.Get<TextEdit>(next, "textEdit4").Text,
+                    new object[] { Ui.Get<TextEdit>(next, "textEdit1").Text, Ui.Get<TextEdit>(next, "textEdit2").Text, Ui.Get<ComboBoxEdit>(next, "comboBoxYear").SelectedItem,
+                        Ui.Get<ComboBoxEdit>(next, "comboBoxTerm").SelectedItem, Ui.Get<TextEdit>(next, "textEdit3").Text, Ui.Get<TextEdit>(next, "textEdit4").Text,
                         Ui.Get<TextEdit>(next, "textEdit5").Text, Ui.Get<TextEdit>(next, "textEdit6").Text });
             });
             Assert.Equal(new[] { "تم حفظ البيانات بنجاح!" }, ui.Messages);
