@@ -1,4 +1,3 @@
-using WeeklyPlan.Properties;
 using System.CodeDom.Compiler;
 using System.Configuration;
 using System.Diagnostics;
@@ -8,7 +7,7 @@ namespace WeeklyPlan.Properties;
 [GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "17.10.0.0")]
 internal sealed class Settings : ApplicationSettingsBase
 {
-    private static Settings defaultInstance = (Settings)SettingsBase.Synchronized((SettingsBase)new Settings());
+    private static Settings defaultInstance = (Settings)SettingsBase.Synchronized(new Settings());
 
     public static Settings Default => defaultInstance;
 
